@@ -1,0 +1,26 @@
+using System;
+using System.Windows.Forms;
+
+namespace Snippets
+{
+    #region Program
+
+    /// <summary>
+    /// Snippets program
+    /// </summary>
+    static class Program
+    {
+        /// <summary>
+        /// The main entry point for the application.
+        /// </summary>
+        [STAThread]
+        static void Main()
+        {
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            Application.Run(new frmSnippets());
+        }
+    }
+
+    #endregion
+}
