@@ -135,9 +135,9 @@ namespace Snippets
             while (sr.Peek() != -1)
             {
                 string line = sr.ReadLine();
-                // An empty line ends loading, so rows after a blank line are never read.
+                // SaveDGVSettings writes an empty line for a row with no name; it is passed over.
                 if (line == "")
-                    break;
+                    continue;
 
                 // Fields are split on plain commas with no quoting, so a comma inside any value
                 // shifts every later field.
@@ -155,8 +155,9 @@ namespace Snippets
                         bool bbin;
                         bool.TryParse(data[4], out bbin);
 
-                        int port=21;
-                        int.TryParse(data[3],out port);
+                        int port;
+                        if (!int.TryParse(data[3],out port))
+                            port=21;
 
                         //Add a row and add data
                         int row = dgvFTPSettings.Rows.Add();
@@ -218,7 +219,7 @@ namespace Snippets
             {
                 string line = sr.ReadLine();
                 if (line == "")
-                    break;
+                    continue;
 
                 string[] data = line.Split(',');
 
@@ -344,7 +345,11 @@ namespace Snippets
                     // The menu opens only for a right click on a row header, where the hit column
                     // index is -1.
                     if (info.ColumnIndex == -1)
+                    {
+                        // Make the clicked row current, so the menu's item removes that row.
+                        dgvFTPSettings.CurrentCell = dgvFTPSettings.Rows[info.RowIndex].Cells[0];
                         cmsFTP.Show(dgvFTPSettings, new Point(e.X, e.Y));
+                    }
                 }
             }
         }
@@ -362,9 +367,9 @@ namespace Snippets
         {
             try
             {
-                // CurrentRow is the row holding the current cell, which may differ from the header
-                // that was clicked. Remove throws when CurrentRow is null or is the uncommitted
-                // new row, and that case is ignored.
+                // CurrentRow is the row whose header was clicked, made current by the MouseDown
+                // handler. Remove throws when CurrentRow is null or is the uncommitted new row, and
+                // that case is ignored.
                 dgvFTPSettings.Rows.Remove(dgvFTPSettings.CurrentRow);
             }
             catch (Exception)
@@ -411,7 +416,10 @@ namespace Snippets
                 if (info.Type == DataGridViewHitTestType.RowHeader)
                 {
                     if (info.ColumnIndex == -1)
+                    {
+                        dgvHTTPSettings.CurrentCell = dgvHTTPSettings.Rows[info.RowIndex].Cells[0];
                         cmsHTTP.Show(dgvHTTPSettings, new Point(e.X, e.Y));
+                    }
                 }
             }
         }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -30,6 +31,11 @@ namespace Snippets.Tests
         private static T Field<T>(object form, string name)
         {
             return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static).GetValue(form);
+        }
+
+        private string HttpLine(string name)
+        {
+            return name + "," + sec.Encrypt("u") + "," + sec.Encrypt("pw") + ",False";
         }
 
         private string FtpLine(string name, string user, string port)
@@ -68,9 +74,31 @@ namespace Snippets.Tests
             Field<ToolStripMenuItem>(main, "settingsToolStripMenuItem").PerformClick();
         }
 
-        private static string[] Names(DataGridView grid)
+        private static void RightClickRowHeader(DataGridView grid, int row)
         {
-            return grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => (string)r.Cells[0].Value).ToArray();
+            Rectangle header = grid.GetCellDisplayRectangle(-1, row, false);
+            MouseEventArgs e = new MouseEventArgs(MouseButtons.Right, 1, header.X + header.Width / 2, header.Y + header.Height / 2, 0);
+            foreach (string method in new[] { "OnMouseDown", "OnMouseUp" })
+                typeof(Control).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { e });
+        }
+
+        private static string[] Names(frmSettings settings, string grid)
+        {
+            return Field<DataGridView>(settings, grid).Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => (string)r.Cells[0].Value).ToArray();
+        }
+
+        /// <summary>
+        /// Open Settings and read the server names that its FTP and HTTP grids loaded.
+        /// </summary>
+        private string[][] LoadedNames()
+        {
+            string[][] names = null;
+            InSettings(settings =>
+            {
+                names = new[] { Names(settings, "dgvFTPSettings"), Names(settings, "dgvHTTPSettings") };
+                settings.Close();
+            });
+            return names;
         }
 
         [Fact]
@@ -133,33 +161,65 @@ namespace Snippets.Tests
         {
             Start(new[] { FtpLine("a/", "u", "21") }, new string[0]);
             File.Delete(HttpFile);
-            string[] ftp = null, http = null;
 
-            InSettings(settings =>
-            {
-                ftp = Names(Field<DataGridView>(settings, "dgvFTPSettings"));
-                http = Names(Field<DataGridView>(settings, "dgvHTTPSettings"));
-                settings.Close();
-            });
+            string[][] names = LoadedNames();
 
             Assert.Equal(new[] { "Error" }, messages);
-            Assert.Equal(new[] { "a/" }, ftp);
-            Assert.Empty(http);
+            Assert.Equal(new[] { "a/" }, names[0]);
+            Assert.Empty(names[1]);
         }
 
         [Fact]
         public void ShortLineStopsLoadingAndKeepsRowsReadSoFar()
         {
             Start(new[] { FtpLine("a/", "u", "21"), "b/,short", FtpLine("c/", "u", "21") }, new string[0]);
-            string[] names = null;
+
+            Assert.Equal(new[] { "a/" }, LoadedNames()[0]);
+        }
+
+        [Fact]
+        public void DeleteRowRemovesTheRowWhoseHeaderWasClicked()
+        {
+            Start(new[] { FtpLine("a/", "u", "21"), FtpLine("b/", "u", "21"), FtpLine("c/", "u", "21") },
+                new[] { HttpLine("a/"), HttpLine("b/"), HttpLine("c/") });
+            string[] ftp = null, http = null;
 
             InSettings(settings =>
             {
-                names = Names(Field<DataGridView>(settings, "dgvFTPSettings"));
+                RightClickRowHeader(Field<DataGridView>(settings, "dgvFTPSettings"), 2);
+                Field<ToolStripMenuItem>(settings, "deleteFTPRowToolStripMenuItem").PerformClick();
+                RightClickRowHeader(Field<DataGridView>(settings, "dgvHTTPSettings"), 1);
+                Field<ToolStripMenuItem>(settings, "deleteHTTPRowToolStripMenuItem").PerformClick();
+                ftp = Names(settings, "dgvFTPSettings");
+                http = Names(settings, "dgvHTTPSettings");
                 settings.Close();
             });
 
-            Assert.Equal(new[] { "a/" }, names);
+            Assert.Equal(new[] { "a/", "b/" }, ftp);
+            Assert.Equal(new[] { "a/", "c/" }, http);
+        }
+
+        [Fact]
+        public void EmptyLineIsPassedOver()
+        {
+            Start(new[] { FtpLine("a/", "u", "21"), "", FtpLine("d/", "u", "21") }, new[] { HttpLine("a/"), "", HttpLine("d/") });
+
+            Assert.Equal(new[] { new[] { "a/", "d/" }, new[] { "a/", "d/" } }, LoadedNames());
+        }
+
+        [Fact]
+        public void PortThatIsNotANumberLoadsAs21()
+        {
+            Start(new[] { FtpLine("a/", "u", "") }, new string[0]);
+            object port = null;
+
+            InSettings(settings =>
+            {
+                port = Field<DataGridView>(settings, "dgvFTPSettings").Rows[0].Cells[3].Value;
+                settings.Close();
+            });
+
+            Assert.Equal(21, port);
         }
     }
 }
