@@ -104,7 +104,7 @@ namespace Snippets.Tests
         [Fact]
         public void StartShowsServerNames()
         {
-            Start(new[] { FtpLine("ftp.a/", "u", "21") }, new[] { "web.a/," + sec.Encrypt("") + "," + sec.Encrypt("") + ",False" });
+            Start(new[] { FtpLine("ftp.a/", "u", "21") }, new[] { HttpLine("web.a/") });
 
             Assert.Equal(new object[] { "ftp.a/" }, Field<ListBox>(main, "lstFTPServers").Items.Cast<object>());
             Assert.Equal(new object[] { "web.a/" }, Field<ListBox>(main, "lstHTTPServers").Items.Cast<object>());
