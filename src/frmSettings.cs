@@ -328,14 +328,14 @@ namespace Snippets
 
         #endregion
 
-        #region dgvFTPSettings_MouseDown
+        #region dgvFTPSettings_MouseUp
 
         /// <summary>
         /// dgvFTPSettings MouseUp event
         /// </summary>
         /// <param name="sender">object sender</param>
         /// <param name="e">MouseEventArgs e</param>
-        private void dgvFTPSettings_MouseDown(object sender, MouseEventArgs e)
+        private void dgvFTPSettings_MouseUp(object sender, MouseEventArgs e)
         {
             if (e.Button == MouseButtons.Right)
             {
@@ -367,7 +367,7 @@ namespace Snippets
         {
             try
             {
-                // CurrentRow is the row whose header was clicked, made current by the MouseDown
+                // CurrentRow is the row whose header was clicked, made current by the MouseUp
                 // handler. Remove throws when CurrentRow is null or is the uncommitted new row, and
                 // that case is ignored.
                 dgvFTPSettings.Rows.Remove(dgvFTPSettings.CurrentRow);
@@ -535,7 +535,7 @@ namespace Snippets
             this.dgvFTPSettings.Name = StringDecoder.Decode(849655097);
             this.dgvFTPSettings.Size = new Size(785, 126);
             this.dgvFTPSettings.TabIndex = 1;
-            this.dgvFTPSettings.MouseUp += new MouseEventHandler(this.dgvFTPSettings_MouseDown);
+            this.dgvFTPSettings.MouseUp += new MouseEventHandler(this.dgvFTPSettings_MouseUp);
             // 
             // cmsFTP
             // 
