@@ -164,7 +164,7 @@ namespace Snippets
                         // Cell indexes follow the file's field order, which is the grid's column
                         // order when it was saved; reordering the columns changes the file layout.
                         dgvFTPSettings.Rows[row].Cells[0].Value = data[0];
-                        // Fields 1 and 2 are stored encrypted, matching passIndex and passIndex2
+                        // Fields 1 and 2 are stored encrypted, matching userIndex and passwordIndex
                         // passed as 1 and 2 from btnOK_Click.
                         dgvFTPSettings.Rows[row].Cells[1].Value = sec.Decrypt(data[1]);
                         dgvFTPSettings.Rows[row].Cells[2].Value = sec.Decrypt(data[2]);
@@ -265,10 +265,10 @@ namespace Snippets
         /// </summary>
         /// <param name="grid">The DataGridView to read the settings from</param>
         /// <param name="file">The file to save the settings to</param>
-        /// <param name="name">The columns index that contains the name field.</param>
-        /// <param name="passIndex">The column index that contains the text to encrypt.</param>
-        /// <param name="passIndex2">The column index that contains the text to encrypt.</param>
-        private void SaveDGVSettings(DataGridView grid, string file, int name, int passIndex, int passIndex2)
+        /// <param name="nameIndex">The column index that contains the name field.</param>
+        /// <param name="userIndex">The column index that contains the user, which is encrypted.</param>
+        /// <param name="passwordIndex">The column index that contains the password, which is encrypted.</param>
+        private void SaveDGVSettings(DataGridView grid, string file, int nameIndex, int userIndex, int passwordIndex)
         {
             Security sec = new Security();
 
@@ -294,13 +294,13 @@ namespace Snippets
 
                     // The name field is always saved with a trailing slash: "host" is written as
                     // "host/", while "host/" stays as it is.
-                    if (cell.ColumnIndex == name)
+                    if (cell.ColumnIndex == nameIndex)
                     {
                         if (!field.EndsWith("/"))
                             field += "/";
                     }
 
-                    if (cell.ColumnIndex == passIndex || cell.ColumnIndex==passIndex2)
+                    if (cell.ColumnIndex == userIndex || cell.ColumnIndex==passwordIndex)
                         data += sec.Encrypt(field) + ",";
                     else
                         data += field + ",";
